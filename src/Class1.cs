@@ -7,6 +7,11 @@ using System.Collections.Generic;
 namespace Calvelin
 {
     /// <summary>
+    /// Fixed items are not edited in the GUI; Input items take the user's text.
+    /// </summary>
+    public enum ItemType { Fixed, Input };
+
+    /// <summary>
     /// Base for one field of a database node. Each subclass converts its value to and from the
     /// stored text and the GUI text.
     /// </summary>

@@ -65,6 +65,51 @@ namespace Calvelin
         }
     }
 
+    /// <summary>
+    /// Free text typed by the user, kept in szBuff. Only printable ASCII is taken from the GUI.
+    /// </summary>
+    public class TextboxItem : ItemClass
+    {
+        protected String szBuff = "";
+
+        public TextboxItem(SntlDB_Node owner) : base(owner)
+        {
+            ItemType = Calvelin.ItemType.Input;
+        }
+
+        public override string ToString()
+        {
+            return szBuff;
+        }
+
+        public override string ToHpdbString()
+        {
+            return szBuff;
+        }
+        public override void FromHpdb(string sz)
+        {
+            szBuff = sz;
+        }
+
+        /// <summary>
+        /// Text that fails IsValidated is refused, and the old text is kept.
+        /// </summary>
+        public override bool FromGui(string sz)
+        {
+            if (IsValidated(sz) == false)
+            {
+                return false;
+            }
+            szBuff = sz;
+            return true;
+        }
+
+        public override bool IsValidated(string data)
+        {
+            return SntlLib.IsAsciiString(data);
+        }
+    }
+
 
 
     /// <summary>

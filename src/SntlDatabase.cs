@@ -13,6 +13,21 @@ namespace Calvelin
         public abstract bool IsModified();
     }
 
+    /// <summary>
+    /// A node of the database: it owns its items, and may itself belong to an owner node.
+    /// </summary>
+    public abstract class SntlDB_Node
+    {
+        public SntlDB_Node owner;
+    }
+
+    /// <summary>
+    /// A node read from the scanner's tab-separated data files.
+    /// </summary>
+    public abstract class HpDB_Node : SntlDB_Node
+    {
+    }
+
     public class define
     {
         /// <summary>

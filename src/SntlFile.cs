@@ -179,7 +179,7 @@ namespace Calvelin
 
         public static string GetAppProfileName(model_id model)
         {
-            string pathname = GetAppMasterDataFolderName(model_id.UBCD436_PT);
+            string pathname = GetAppMasterDataFolderName(model);
 
             pathname += "\\calvelin" + "\\ubcdx36" + "\\" + "profile.cfg";
             return pathname;

@@ -8,6 +8,11 @@ using System.IO;
 namespace Calvelin
 {
     /// <summary>
+    /// The kinds of data file that carry a header.
+    /// </summary>
+    public enum SntlFileType { ScannerInfo };
+
+    /// <summary>
     /// Reads the tab-separated key and value lines at the top of a data file and checks that the
     /// file targets a supported model.
     /// </summary>
