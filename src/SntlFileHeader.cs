@@ -4,6 +4,7 @@
 using System;
 using System.Text;
 using System.IO;
+using System.Globalization;
 
 namespace Calvelin
 {
@@ -92,7 +93,7 @@ namespace Calvelin
                 case "FormatVersion":
                     // A value that does not parse leaves FormatVersion at 0 and TiemStamp at
                     // DateTime.MinValue.
-                    Decimal.TryParse(Field[1], out FormatVersion);
+                    Decimal.TryParse(Field[1], NumberStyles.Number, CultureInfo.InvariantCulture, out FormatVersion);
                     break;
 
                 case "DateModified":
@@ -172,7 +173,7 @@ namespace Calvelin
                 // 1.07
 
                 string tmp = Elements[0];
-                     tmp = tmp.Substring(tmp.Length - 1);
+                     tmp = tmp.Substring(Math.Max(tmp.Length - 1, 0));
                 if  (int.TryParse(tmp, out TmpObj.version[0]))
                 {
                     if (int.TryParse(Elements[1], out TmpObj.version[1]))
@@ -186,7 +187,7 @@ namespace Calvelin
             else if (nElements >= 3)
             {
                 string tmp = Elements[nElements - 3];
-                tmp = tmp.Substring(tmp.Length - 1);
+                tmp = tmp.Substring(Math.Max(tmp.Length - 1, 0));
                 if (int.TryParse(tmp , out TmpObj.version[0]))
                 {
                     if (int.TryParse(Elements[nElements - 2], out TmpObj.version[1]))

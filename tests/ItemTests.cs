@@ -40,6 +40,8 @@ namespace Calvelin.Tests
         {
             FirmVersion Version;
 
+            Assert.False(FirmVersion.TryParse(".07", out Version));
+            Assert.False(FirmVersion.TryParse("1..07.03", out Version));
             Assert.False(FirmVersion.TryParse("1.x.03", out Version));
             Assert.Equal("0.00.00", Version.ToString());
         }
