@@ -21,7 +21,7 @@ namespace Calvelin
     {
         public String TargetModel;
         public Decimal FormatVersion;
-        public DateTime TiemStamp;
+        public DateTime TimeStamp;
 
         private SntlFileType FileType;
         public SntlFileHeader(SntlFileType FileType)
@@ -91,13 +91,13 @@ namespace Calvelin
                     break;
 
                 case "FormatVersion":
-                    // A value that does not parse leaves FormatVersion at 0 and TiemStamp at
+                    // A value that does not parse leaves FormatVersion at 0 and TimeStamp at
                     // DateTime.MinValue.
                     Decimal.TryParse(Field[1], NumberStyles.Number, CultureInfo.InvariantCulture, out FormatVersion);
                     break;
 
                 case "DateModified":
-                    SntlLib.TryConvertStringToDateTime(Field[1], out TiemStamp);
+                    SntlLib.TryConvertStringToDateTime(Field[1], out TimeStamp);
                     break;
 
                 default:

@@ -70,7 +70,7 @@ namespace Calvelin.Tests
             Header.ReadFile(Path.Combine(DirName, "a.hpd"));
             Assert.Equal(define.BuyerName, Header.TargetModel);
             Assert.Equal(1.50m, Header.FormatVersion);
-            Assert.Equal(new DateTime(2026, 12, 13, 10, 30, 0), Header.TiemStamp);
+            Assert.Equal(new DateTime(2026, 12, 13, 10, 30, 0), Header.TimeStamp);
         }
 
         [Fact]
