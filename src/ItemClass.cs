@@ -30,7 +30,7 @@ namespace Calvelin
 
         public abstract string ToHpdbString();
         public abstract void FromHpdb(string sz);
-        public abstract bool FromGui(string a);
+        public abstract bool FromGui(string sz);
         public abstract bool IsValidated(string data);
 
         public virtual string ToGuiString()

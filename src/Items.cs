@@ -19,7 +19,7 @@ namespace Calvelin
             ItemType = Calvelin.ItemType.Fixed;
         }
 
-        public override bool FromGui(string a)
+        public override bool FromGui(string sz)
         {
             return true;
         }
@@ -145,7 +145,7 @@ namespace Calvelin
         {
             Data = sz;
         }
-        public override bool FromGui(string a)
+        public override bool FromGui(string sz)
         {
             return true;
         }

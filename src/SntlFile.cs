@@ -102,22 +102,22 @@ namespace Calvelin
              //それぞれの駆動器について調べる
             foreach (System.IO.DriveInfo d in Drives)
             {
-                string s1 = null;
-                string s2 = null;
+                string szRoot = null;
+                string szEntry = null;
 
                 // Only removable drives that are ready are probed; others are skipped even when
                 // bAll is set.
                 if (d.DriveType == System.IO.DriveType.Removable && d.IsReady)
                 {
-                    s1 = d.RootDirectory.ToString();
+                    szRoot = d.RootDirectory.ToString();
                     FileScannerInfo HpProbe = new FileScannerInfo(null);
-                    if (HpProbe.LoadFromHomePatrol(s1 + "\\ubcdx36"))
+                    if (HpProbe.LoadFromHomePatrol(szRoot + "\\ubcdx36"))
                     {
                         // Each entry starts with the drive text before the colon, e.g. "E: Calvelin
                         // <model>  ( ESN:<esn> )", which ChangeTargetRootDirName reduces back to
                         // the drive.
-                        s2 = s1.TrimEnd('\\') + " Calvelin " + HpProbe.HpiBuyerName + "  ( ESN:" + HpProbe.Esn + " )";
-                        DriveList.Add(s2);
+                        szEntry = szRoot.TrimEnd('\\') + " Calvelin " + HpProbe.HpiBuyerName + "  ( ESN:" + HpProbe.Esn + " )";
+                        DriveList.Add(szEntry);
                     }
                     else if (bAll)
                     {
@@ -125,13 +125,13 @@ namespace Calvelin
                         // back to the root path alone.
                         try
                         {
-                            s2 = s1 + d.VolumeLabel + "  ( " + "Unknown" + " )";
+                            szEntry = szRoot + d.VolumeLabel + "  ( " + "Unknown" + " )";
                         }
                         catch ( Exception )
                         {
-                            s2 = s1 + "  ( " +"Unknown" + " )";
+                            szEntry = szRoot + "  ( " +"Unknown" + " )";
                         }
-                        DriveList.Add(s2);
+                        DriveList.Add(szEntry);
                     }
                 }
             }

@@ -37,20 +37,20 @@ namespace Calvelin
         /// <summary>
         /// 重複禁止リストの中に既存の名前がないか調べる関数です。
         /// </summary>
-        /// <param name="a"></param>
+        /// <param name="Name"></param>
         /// <param name="List"></param>
         /// <returns></returns>
-        public static bool IsExist(String a, List<string> List, string except)
+        public static bool IsExist(String Name, List<string> List, string except)
         {
 
             // A name equal to except is never a duplicate, so an item can keep its own name when
             // edited. A null or empty except turns this off.
-            if (string.IsNullOrEmpty(except) == false && a == except)
+            if (string.IsNullOrEmpty(except) == false && Name == except)
             {
                 return false;
             }
 
-            if (List.IndexOf(a) >= 0)
+            if (List.IndexOf(Name) >= 0)
             {
                 return true;
             }
