@@ -230,11 +230,9 @@ namespace Calvelin
 
         public override string ToString()
         {
-            string tmp;
             // Middle and Minor are padded to two digits, so 1, 7, 3 gives "1.07.03". TryParse
             // reads this back as long as Major is one digit.
-            tmp = System.String.Format("{0}.{1:D2}.{2:D2}", Major, Middle, Minor);
-            return tmp;
+            return System.String.Format("{0}.{1:D2}.{2:D2}", Major, Middle, Minor);
             // Format: 1.07.03
         }
 

@@ -24,7 +24,7 @@ namespace Calvelin
 
             foreach (Char c in sz)
             {
-                Int32 i = (Int32)c;
+                Int32 i = c;
                 if (i < 0x20 || 0x7E < i)
                 {
                     return false;
